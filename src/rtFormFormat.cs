@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Realtime.Common.Forms;
-using Realtime.Common.Toolkit;
 using SimpleLogger;
 
 namespace Realtime.Common.Forms
