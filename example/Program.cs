@@ -35,21 +35,21 @@ namespace Realtime.Common.Forms.Example
             ProgressFormMulti progress = new ProgressFormMulti("Items", "{0} of " + intCount + " items", intCount
                 , "Steps", "{0} of " + STEPS_PER_ITEM + " steps", STEPS_PER_ITEM);
             int intDone = 0;
-            while (intDone < intCount && !progress.GetAbortFlag())
+            while (intDone < intCount)
             {
-                string strItem = strName + " " + (intDone + 1) + ": ";
-                progress.ResetCurrent(strItem, "");
+                string strItem = strName + " " + (intDone + 1);
+                progress.ResetCurrent(strItem + ": ", "");
                 for (int intStep = 0; intStep < STEPS_PER_ITEM && !progress.GetAbortFlag(); ++intStep)
                 {
                     Thread.Sleep(200);
-                    progress.IncrementCurrent(strItem, "");
+                    progress.IncrementCurrent(strItem + ": ", "");
                 }
                 if (progress.GetAbortFlag())
                 {
                     break;
                 }
                 ++intDone;
-                progress.IncrementOverall("Done: ", " (last: " + strItem.TrimEnd(' ', ':') + ")");
+                progress.IncrementOverall("Done: ", " (last: " + strItem + ")");
             }
 
             string strOutcome = progress.GetAbortFlag()

@@ -89,8 +89,9 @@ namespace Realtime.Common.Forms.Tests
                 thread.Join();
                 Control.CheckForIllegalCrossThreadCalls = blnCheck;
             }
-            Assert.Contains("ProgressFormMulti.IncrementCurrent", File.ReadAllText(strLog));
-            Assert.Contains("InvalidOperationException", File.ReadAllText(strLog));
+            string strLogged = File.ReadAllText(strLog);
+            Assert.Contains("ProgressFormMulti.IncrementCurrent", strLogged);
+            Assert.Contains("InvalidOperationException", strLogged);
         }
 
         [Fact]
