@@ -85,9 +85,9 @@ namespace Realtime.Common.Forms
 				blnReturnValue = double.TryParse(textBox.Text, out pdblInputValue);
 
 				
-				// call form.Dispose();
-				frmDialog.Dispose();
 			}
+			// call form.Dispose();
+			frmDialog.Dispose();
 			return blnReturnValue;
 		}
         /// <summary>
@@ -162,9 +162,9 @@ namespace Realtime.Common.Forms
                 }
 
 
-                // call form.Dispose();
-                frmDialog.Dispose();
             }
+            // call form.Dispose();
+            frmDialog.Dispose();
             return blnReturnValue;
         }
 		/// <summary>
